@@ -1,0 +1,17 @@
+using System.Data.SqlClient;
+using Project1024.Business.Entities;
+using Project1024.Data.DataAccess;
+using Welravia.Library.Entities;
+using Welravia.Library.Utils;
+using Welravia.Library;
+using Welravia.Web.Utils;
+
+namespace Project1024.Business.Service.Generated
+{
+    /// <summary>
+    /// Base for the model scenario detail service; it declares no members.
+    /// </summary>
+    public class CSModelScenarioDetail1024Base
+    {
+    }
+}
