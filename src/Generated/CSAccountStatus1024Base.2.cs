@@ -1,11 +1,12 @@
 using System;
+using Welravia.Library.Entities;
 
 namespace Project1024.Business.Service.Generated
 {
     /// <summary>
     /// This object represents the properties and methodss of a AccountStatus1024Service.
     /// </summary>
-    public class CSAccountStatus1024Base
+    public partial class CSAccountStatus1024Base
     {
         /// <summary>
         /// this method Saves the provided information to the database by either updating an existing record or creating a new one.

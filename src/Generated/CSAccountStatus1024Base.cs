@@ -11,7 +11,7 @@ namespace Project1024.Business.Service.Generated
     /// <summary>
     /// Base for the account status service; it declares no members.
     /// </summary>
-    public class CSAccountStatus1024Base
+    public partial class CSAccountStatus1024Base
     {
     }
 }

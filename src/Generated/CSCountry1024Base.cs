@@ -7,6 +7,7 @@ using Welravia.Library.Entities;
 using Welravia.Library.Utils;
 using Welravia.Library;
 using Welravia.Web.Utils;
+using Base.Business.Entities;
 
 namespace Project1024.Business.Service.Generated
 {

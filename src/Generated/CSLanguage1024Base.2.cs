@@ -13,7 +13,7 @@ using Welravia.Web.Utils;
 	/// <summary>
 	/// CSLanguage1024Base handles Language1024s Service methods.
 	/// </summary>
-    public class CSLanguage1024Base
+    public partial class CSLanguage1024Base
     {		
 		#region GetByPrimaryKey
 
@@ -51,9 +51,9 @@ using Welravia.Web.Utils;
         public virtual CELanguage1024s GetByForeignKey(int AuthUserID)
 		{
 			var test = new CDALanguage1024();
-			// Sort column Noid, ascending order, and page size and page number 0 are passed to the
+			// Sort column Nothing, ascending order, and page size and page number 0 are passed to the
 			// data layer.
-			return test.GetByForeignKey(AuthUserID, enColLanguage1024.Noid, true, 0, 0);
+			return test.GetByForeignKey(AuthUserID, enColLanguage1024.Nothing, true, 0, 0);
 		}
 
 

@@ -12,7 +12,7 @@ namespace Project1024.Business.Service.Generated
     /// <summary>
     /// Base for the language service; it declares no members of its own.
     /// </summary>
-    public class CSLanguage1024Base
+    public partial class CSLanguage1024Base
     {
     }
 }

@@ -13,7 +13,7 @@ using Welravia.Web.Utils;
 	/// <summary>
 	/// CSModelScenarioDetail1024Base handles ModelScenarioDetail1024s Service methods.
 	/// </summary>
-    public class CSModelScenarioDetail1024Base
+    public partial class CSModelScenarioDetail1024Base
     {		
 		#region GetByPrimaryKey
 
@@ -54,9 +54,9 @@ using Welravia.Web.Utils;
         public virtual CEModelScenarioDetail1024s GetByForeignKey(int AuthUserID, int Scenario_ID, int Country_ID, int IsDefault)
 		{
 			var test = new CDAModelScenarioDetail1024();
-			// Sort column Noid, ascending order, and page size and page number 0 are passed to the
+			// Sort column Nothing, ascending order, and page size and page number 0 are passed to the
 			// data layer.
-			return test.GetByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, enColModelScenarioDetail1024.Noid, true, 0, 0);
+			return test.GetByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, enColModelScenarioDetail1024.Nothing, true, 0, 0);
 		}
 
 

@@ -11,7 +11,7 @@ namespace Project1024.Business.Service.Generated
     /// <summary>
     /// Base for the model scenario detail service; it declares no members.
     /// </summary>
-    public class CSModelScenarioDetail1024Base
+    public partial class CSModelScenarioDetail1024Base
     {
     }
 }

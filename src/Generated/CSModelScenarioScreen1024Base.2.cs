@@ -4,11 +4,12 @@ using System;
 
 using Db = Project1024.Data.DataAccess;
 using Be = Project1024.Business.Entities;
-using Dt = Dymaxium.Web.Utils;
+using Dt = Welravia.Web.Utils;
 using Dl = Project1024.Data.DataAccess.Generated;
 using Dx = Project1024.Business.Entities.Generated;
 
-using Sylelor.L1Base.Business.Service;
+using Base.Business.Service;
+using Welravia.Library.Entities;
 
 #endregion
 
@@ -19,7 +20,7 @@ namespace Project1024.Business.Service.Generated {
 	/// Service wrapper over the scenario-to-screen link data access. The link is keyed by the pair
 	/// of scenario and screen IDs.
 	/// </summary>
-	public class CSModelScenarioScreen1024Base {
+	public partial class CSModelScenarioScreen1024Base {
 		#region Save
 		
 		public virtual Be.CEModelScenarioScreen1024 	Save(int AuthUserID, CEAppSettings appSettings, Be.CEModelScenarioScreen1024 ModelScenarioScreen1024, string saveComment) 
@@ -51,7 +52,7 @@ namespace Project1024.Business.Service.Generated {
 				Be.CEModelScenarioScreen1024 ReModelScenarioScreen1024 = new Db.CDAModelScenarioScreen1024().Save(AuthUserID, ModelScenarioScreen1024, cnnTx);
 				if (ReModelScenarioScreen1024.ShouldArchive()) {
 					// A TransactionID that does not convert to an int is archived as 0.
-					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ReModelScenarioScreen1024, Dymaxium.Library.Utils.CLibraryUtils.ForceInt(ReModelScenarioScreen1024.TransactionID, 0), saveComment);
+					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ReModelScenarioScreen1024, Welravia.Library.Utils.CLibraryUtils.ForceInt(ReModelScenarioScreen1024.TransactionID, 0), saveComment);
 					// The archive shares the save's transaction, so the link row and its archive
 					// entry commit or roll back together.
 					aArchive = new CSArchive().Save(AuthUserID, aArchive, "", cnnTx);
@@ -92,10 +93,10 @@ namespace Project1024.Business.Service.Generated {
 			{
 				// The archive comment is always "Deleted" here.
 				if (ModelScenarioScreen1024.ShouldArchive()) {
-					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScenarioScreen1024, Dymaxium.Library.Utils.CLibraryUtils.ForceInt(ModelScenarioScreen1024.TransactionID, 0), "Deleted");
+					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScenarioScreen1024, Welravia.Library.Utils.CLibraryUtils.ForceInt(ModelScenarioScreen1024.TransactionID, 0), "Deleted");
 					aArchive = new CSArchive().Save(AuthUserID, aArchive, "", cnnTx);
 				}
-				Dymaxium.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScenarioScreen1024, @"Deleted\");
+				Welravia.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScenarioScreen1024, @"Deleted\");
             	new CSArchive().LogArchives(AuthUserID, appSettings, ModelScenarioScreen1024, @"Deleted\", true, cnnTx);
 				// The row removal shares the transaction with the archive row, so both persist or
 				// neither does.
@@ -136,10 +137,10 @@ namespace Project1024.Business.Service.Generated {
 				
 				
 					if (ModelScenarioScreen1024.ShouldArchive()) {
-						Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScenarioScreen1024, Dymaxium.Library.Utils.CLibraryUtils.ForceInt(ModelScenarioScreen1024.TransactionID, 0), "Deleted");
+						Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScenarioScreen1024, Welravia.Library.Utils.CLibraryUtils.ForceInt(ModelScenarioScreen1024.TransactionID, 0), "Deleted");
 						aArchive = new CSArchive().Save(AuthUserID, aArchive, "", cnnTx);
 					}
-					Dymaxium.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScenarioScreen1024, @"Deleted\");
+					Welravia.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScenarioScreen1024, @"Deleted\");
 	            	new CSArchive().LogArchives(AuthUserID, appSettings, ModelScenarioScreen1024, @"Deleted\", true, cnnTx);
 				}
 				new Db.CDAModelScenarioScreen1024().Delete(AuthUserID, ModelScenarioScreen1024s, cnnTx);
@@ -236,22 +237,22 @@ namespace Project1024.Business.Service.Generated {
 
 		#region PerformAction
 
-		public virtual Be.CEModelScenarioScreen1024           PerformActionSingle(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Be.CEModelScenarioScreen1024           PerformActionSingle(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScenarioScreen1024().PerformActionSingle(AuthUserID, action);
 		}
 
-		public virtual Be.CEModelScenarioScreen1024s          PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Be.CEModelScenarioScreen1024s          PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScenarioScreen1024().PerformActionMultiple(AuthUserID, action);
 		}
 
-		public virtual Dymaxium.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Welravia.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScenarioScreen1024().PerformActionSingleCustom(AuthUserID, action);
 		}
 
-		public virtual Dymaxium.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Welravia.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScenarioScreen1024().PerformActionMultipleCustom(AuthUserID, action);
 		}
@@ -260,12 +261,12 @@ namespace Project1024.Business.Service.Generated {
 		/// Unlike the methods that open their own transaction, these leave commit, rollback and
 		/// close to the caller.
 		/// </summary>
-		public virtual Dymaxium.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
+		public virtual Welravia.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
 		{
 			return new Db.CDAModelScenarioScreen1024().PerformActionSingleCustom(AuthUserID, action, cnnTx);
 		}
 
-		public virtual Dymaxium.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
+		public virtual Welravia.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
 		{
 			return new Db.CDAModelScenarioScreen1024().PerformActionMultipleCustom(AuthUserID, action, cnnTx);
 		}

@@ -12,7 +12,7 @@ namespace Project1024.Business.Service.Generated
     /// <summary>
     /// Base for the model scenario screen service; it declares no members of its own.
     /// </summary>
-    public class CSModelScenarioScreen1024Base
+    public partial class CSModelScenarioScreen1024Base
     {
     }
 }

@@ -4,11 +4,12 @@ using System;
 
 using Db = Project1024.Data.DataAccess;
 using Be = Project1024.Business.Entities;
-using Dt = Dymaxium.Web.Utils;
+using Dt = Welravia.Web.Utils;
 using Dl = Project1024.Data.DataAccess.Generated;
 using Dx = Project1024.Business.Entities.Generated;
 
-using Sylelor.L1Base.Business.Service;
+using Base.Business.Service;
+using Welravia.Library.Entities;
 
 #endregion
 
@@ -19,7 +20,7 @@ namespace Project1024.Business.Service.Generated {
 	/// Service wrapper over the screen data-access class. Every write goes through one connection
 	/// transaction so the record and its archive entry stand or fall together.
 	/// </summary>
-	public class CSModelScreen1024Base {
+	public partial class CSModelScreen1024Base {
 		#region Save
 		
 		public virtual Be.CEModelScreen1024 	Save(int AuthUserID, CEAppSettings appSettings, Be.CEModelScreen1024 ModelScreen1024, string saveComment) 
@@ -55,7 +56,7 @@ namespace Project1024.Business.Service.Generated {
 				if (ReModelScreen1024.ShouldArchive()) {
 					// TransactionID is forced to an int, falling back to 0 when it cannot be
 					// converted, so the archive always gets a number.
-					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ReModelScreen1024, Dymaxium.Library.Utils.CLibraryUtils.ForceInt(ReModelScreen1024.TransactionID, 0), saveComment);
+					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ReModelScreen1024, Welravia.Library.Utils.CLibraryUtils.ForceInt(ReModelScreen1024.TransactionID, 0), saveComment);
 					// The archive is written on the same transaction, so a failed archive rolls
 					// back the save too.
 					aArchive = new CSArchive().Save(AuthUserID, aArchive, "", cnnTx);
@@ -98,10 +99,10 @@ namespace Project1024.Business.Service.Generated {
 				// Deletes are archived with the fixed comment "Deleted" instead of a
 				// caller-supplied comment.
 				if (ModelScreen1024.ShouldArchive()) {
-					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScreen1024, Dymaxium.Library.Utils.CLibraryUtils.ForceInt(ModelScreen1024.TransactionID, 0), "Deleted");
+					Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScreen1024, Welravia.Library.Utils.CLibraryUtils.ForceInt(ModelScreen1024.TransactionID, 0), "Deleted");
 					aArchive = new CSArchive().Save(AuthUserID, aArchive, "", cnnTx);
 				}
-				Dymaxium.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScreen1024, @"Deleted\");
+				Welravia.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScreen1024, @"Deleted\");
             	new CSArchive().LogArchives(AuthUserID, appSettings, ModelScreen1024, @"Deleted\", true, cnnTx);
 				// The delete runs on the same transaction as the archive. A failed delete
 				// therefore also rolls back the archive row.
@@ -142,10 +143,10 @@ namespace Project1024.Business.Service.Generated {
 				
 				
 					if (ModelScreen1024.ShouldArchive()) {
-						Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScreen1024, Dymaxium.Library.Utils.CLibraryUtils.ForceInt(ModelScreen1024.TransactionID, 0), "Deleted");
+						Base.Business.Entities.CEArchive aArchive = new Base.Business.Entities.CEArchive(ModelScreen1024, Welravia.Library.Utils.CLibraryUtils.ForceInt(ModelScreen1024.TransactionID, 0), "Deleted");
 						aArchive = new CSArchive().Save(AuthUserID, aArchive, "", cnnTx);
 					}
-					Dymaxium.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScreen1024, @"Deleted\");
+					Welravia.Library.Utils.CLibraryUtils.LogEntity(appSettings, ModelScreen1024, @"Deleted\");
 	            	new CSArchive().LogArchives(AuthUserID, appSettings, ModelScreen1024, @"Deleted\", true, cnnTx);
 				}
 				new Db.CDAModelScreen1024().Delete(AuthUserID, ModelScreen1024s, cnnTx);
@@ -245,22 +246,22 @@ namespace Project1024.Business.Service.Generated {
 		/// The action is passed straight to the data layer; appSettings is not used by these action
 		/// methods.
 		/// </summary>
-		public virtual Be.CEModelScreen1024             PerformActionSingle(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Be.CEModelScreen1024             PerformActionSingle(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScreen1024().PerformActionSingle(AuthUserID, action);
 		}
 
-		public virtual Be.CEModelScreen1024s            PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Be.CEModelScreen1024s            PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScreen1024().PerformActionMultiple(AuthUserID, action);
 		}
 
-		public virtual Dymaxium.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Welravia.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScreen1024().PerformActionSingleCustom(AuthUserID, action);
 		}
 
-		public virtual Dymaxium.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action)
+		public virtual Welravia.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
 		{
 			return new Db.CDAModelScreen1024().PerformActionMultipleCustom(AuthUserID, action);
 		}
@@ -269,12 +270,12 @@ namespace Project1024.Business.Service.Generated {
 		/// These overloads run the action on the caller's transaction and leave commit and close to
 		/// the caller.
 		/// </summary>
-		public virtual Dymaxium.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
+		public virtual Welravia.Library.Entities.CEntityBase      PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
 		{
 			return new Db.CDAModelScreen1024().PerformActionSingleCustom(AuthUserID, action, cnnTx);
 		}
 
-		public virtual Dymaxium.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Dymaxium.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
+		public virtual Welravia.Library.Entities.CEntityArrayReturn     PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action, Dt.CConnectionTx cnnTx)
 		{
 			return new Db.CDAModelScreen1024().PerformActionMultipleCustom(AuthUserID, action, cnnTx);
 		}

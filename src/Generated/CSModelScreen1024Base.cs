@@ -12,7 +12,7 @@ namespace Project1024.Business.Service.Generated
     /// <summary>
     /// Base for the model screen service; it declares no members of its own.
     /// </summary>
-    public class CSModelScreen1024Base
+    public partial class CSModelScreen1024Base
     {
     }
 }

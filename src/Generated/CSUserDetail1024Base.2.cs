@@ -12,7 +12,7 @@ namespace Project1024.Business.Service.Generated
 	/// <summary>
 	/// This is the service layer between the Web application and the Data Access layer for the CEUserDetail1024 object.  The inheriting class can override the methods in this class to modify behavior.
 	/// </summary>
-	public class CSUserDetail1024Base
+	public partial class CSUserDetail1024Base
 	{
 
 #region Default Service Layer methods

@@ -12,7 +12,7 @@ namespace Project1024.Business.Service.Generated
     /// <summary>
     /// Base for the user detail service; it declares no members of its own.
     /// </summary>
-    public class CSUserDetail1024Base
+    public partial class CSUserDetail1024Base
     {
     }
 }
