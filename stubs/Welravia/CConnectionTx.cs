@@ -8,25 +8,25 @@ namespace Welravia.Web.Utils
     {
         public static string ConnectionString { get; set; }
 
-        public SqliteConnection Connection { get; private set; }
-        public SqliteTransaction Transaction { get; private set; }
+        private SqliteConnection _connection;
+        private SqliteTransaction _transaction;
         private bool _owner;
 
         public static CConnectionTx GetConnectionTx(CConnectionTx cnnTx)
         {
             if (cnnTx != null)
             {
-                return new CConnectionTx { Connection = cnnTx.Connection, Transaction = cnnTx.Transaction };
+                return new CConnectionTx { _connection = cnnTx._connection, _transaction = cnnTx._transaction };
             }
             SqliteConnection connection = new SqliteConnection(ConnectionString);
             connection.Open();
-            return new CConnectionTx { Connection = connection, Transaction = connection.BeginTransaction(true), _owner = true };
+            return new CConnectionTx { _connection = connection, _transaction = connection.BeginTransaction(true), _owner = true };
         }
 
         public SqliteCommand CreateCommand(string commandText)
         {
-            SqliteCommand command = Connection.CreateCommand();
-            command.Transaction = Transaction;
+            SqliteCommand command = _connection.CreateCommand();
+            command.Transaction = _transaction;
             command.CommandText = commandText;
             return command;
         }
@@ -35,15 +35,15 @@ namespace Welravia.Web.Utils
         {
             if (_owner)
             {
-                Transaction.Commit();
+                _transaction.Commit();
             }
         }
 
         public void Rollback()
         {
-            if (_owner && Transaction.Connection != null)
+            if (_owner)
             {
-                Transaction.Rollback();
+                _transaction.Rollback();
             }
         }
 
@@ -51,8 +51,8 @@ namespace Welravia.Web.Utils
         {
             if (_owner)
             {
-                Transaction.Dispose();
-                Connection.Close();
+                _transaction.Dispose();
+                _connection.Close();
             }
         }
     }

@@ -54,6 +54,6 @@ namespace Welravia.Library.Entities
     public class CServiceAction : IServiceAction
     {
         public string CommandText { get; set; }
-        public IDictionary<string, object> Parameters { get; set; } = new Dictionary<string, object>();
+        public IDictionary<string, object> Parameters { get; } = new Dictionary<string, object>();
     }
 }
