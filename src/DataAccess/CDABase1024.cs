@@ -58,12 +58,13 @@ namespace Project1024.Data.DataAccess.Generated
                 TList list = new TList();
                 using (SqliteDataReader reader = command.ExecuteReader())
                 {
+                    PropertyInfo[] properties = Enumerable.Range(0, reader.FieldCount).Select(i => typeof(T).GetProperty(reader.GetName(i))).ToArray();
                     while (reader.Read())
                     {
                         T item = new T();
-                        for (int i = 0; i < reader.FieldCount; i++)
+                        for (int i = 0; i < properties.Length; i++)
                         {
-                            PropertyInfo property = typeof(T).GetProperty(reader.GetName(i));
+                            PropertyInfo property = properties[i];
                             if (property != null && !reader.IsDBNull(i))
                             {
                                 property.SetValue(item, Convert.ChangeType(reader.GetValue(i), Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
@@ -122,7 +123,8 @@ namespace Project1024.Data.DataAccess.Generated
             }
             if (command.ExecuteNonQuery() == 0)
             {
-                PropertyInfo newKey = _keys.Length == 1 && Equals(typeof(T).GetProperty(_keys[0]).GetValue(entity), 0) ? typeof(T).GetProperty(_keys[0]) : null;
+                PropertyInfo key = typeof(T).GetProperty(_keys[0]);
+                PropertyInfo newKey = _keys.Length == 1 && Equals(key.GetValue(entity), 0) ? key : null;
                 string[] names = _columns.Where(c => c != newKey).Select(c => c.Name).ToArray();
                 command.CommandText = "INSERT INTO " + _table + " (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + "); SELECT last_insert_rowid();";
                 long rowID = (long)command.ExecuteScalar();
