@@ -327,9 +327,9 @@ namespace Project1024.Business.Service
                     {
                         newScenario.ModelScenarioContents = new CEModelScenarioContents();
                     }
-                    // The contents are keyed by the incoming scenario's ScenarioID, not the saved
-                    // one, so for a new scenario this is whatever ID the caller passed in.
-                    newScenario.ModelScenarioContents = _contentService.SaveAll(AuthUserID, appSettings, newScenario.ModelScenarioContents, scenario.ScenarioID, "save - scenario contents", cnnTx, deepSave);
+                    // The contents are keyed by the saved scenario's ScenarioID, so a new scenario's
+                    // contents get the ID it was just assigned.
+                    newScenario.ModelScenarioContents = _contentService.SaveAll(AuthUserID, appSettings, newScenario.ModelScenarioContents, newScenario.ScenarioID, "save - scenario contents", cnnTx, deepSave);
                 }
                 cnnTx.Commit();
                 return newScenario;
