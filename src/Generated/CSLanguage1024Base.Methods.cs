@@ -24,8 +24,8 @@ using Welravia.Web.Utils;
         /// <param name="Language_ID">Language_ID.</param>
         public virtual CELanguage1024 GetByPrimaryKey(int AuthUserID, int Language_ID)
 		{
-			var test = new CDALanguage1024();
-			return test.GetByPrimaryKey(AuthUserID, Language_ID);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.GetByPrimaryKey(AuthUserID, Language_ID);
 		}
 
         /// <summary>
@@ -36,8 +36,8 @@ using Welravia.Web.Utils;
         /// <param name="Deep_Load">Deep Load.</param>
         public virtual CELanguage1024 GetByPrimaryKey(int AuthUserID, int Language_ID, bool Deep_Load)
 		{
-			var test = new CDALanguage1024();
-			return test.GetByPrimaryKey(AuthUserID, Language_ID);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.GetByPrimaryKey(AuthUserID, Language_ID);
 		}
 
 		#endregion
@@ -50,10 +50,10 @@ using Welravia.Web.Utils;
         /// <param name="AuthUserID">AuthUserID.</param>
         public virtual CELanguage1024s GetByForeignKey(int AuthUserID)
 		{
-			var test = new CDALanguage1024();
+			var daLanguage1024 = new CDALanguage1024();
 			// Sort column Nothing, ascending order, and page size and page number 0 are passed to the
 			// data layer.
-			return test.GetByForeignKey(AuthUserID, enColLanguage1024.Nothing, true, 0, 0);
+			return daLanguage1024.GetByForeignKey(AuthUserID, enColLanguage1024.Nothing, true, 0, 0);
 		}
 
 
@@ -67,8 +67,8 @@ using Welravia.Web.Utils;
         /// <param name="PageNum">PageNum.</param>
         public virtual CELanguage1024s GetByForeignKey(int AuthUserID, enColLanguage1024 SortColumn, bool SortAscending, int PageSize, int PageNum)
 		{
-			var test = new CDALanguage1024();
-			return test.GetByForeignKey(AuthUserID, SortColumn, SortAscending, PageSize, PageNum);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.GetByForeignKey(AuthUserID, SortColumn, SortAscending, PageSize, PageNum);
 		}
 
         /// <summary>
@@ -82,10 +82,10 @@ using Welravia.Web.Utils;
         /// <param name="SortAscending">SortAscending.</param>
         public virtual CELanguage1024s GetSearchByForeignKey(int AuthUserID, string Keyword, int PageSize, int PageNum, enColLanguage1024 SortColumn, bool SortAscending)
 		{
-			var test = new CDALanguage1024();
+			var daLanguage1024 = new CDALanguage1024();
 			// PageSize and PageNum precede SortColumn and SortAscending here, in contrast to
 			// GetByForeignKey.
-			return test.GetSearchByForeignKey(AuthUserID, Keyword, PageSize, PageNum, SortColumn,SortAscending);
+			return daLanguage1024.GetSearchByForeignKey(AuthUserID, Keyword, PageSize, PageNum, SortColumn,SortAscending);
 		}
 
 		#endregion
@@ -98,8 +98,8 @@ using Welravia.Web.Utils;
         /// <param name="AuthUserID">AuthUserID.</param>
         public virtual CELanguage1024s GetAll(int AuthUserID)
 		{
-			var test = new CDALanguage1024();
-			return test.GetAll(AuthUserID);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.GetAll(AuthUserID);
 		}
 
         /// <summary>
@@ -111,8 +111,8 @@ using Welravia.Web.Utils;
         /// <param name="PageNum">PageNum.</param>
         public virtual CELanguage1024s GetSearch(int AuthUserID, string Keyword, int PageSize, int PageNum)
 		{
-			var test = new CDALanguage1024();
-			return test.GetSearch(AuthUserID, Keyword, PageSize, PageNum);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.GetSearch(AuthUserID, Keyword, PageSize, PageNum);
 		}
 
         /// <summary>
@@ -123,8 +123,8 @@ using Welravia.Web.Utils;
         /// <param name="TopNum">TopNum.</param>
         public virtual CELanguage1024s GetSearchTop(int AuthUserID, string Keyword, int TopNum)
 		{
-			var test = new CDALanguage1024();
-			return test.GetSearchTop(AuthUserID, Keyword, TopNum);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.GetSearchTop(AuthUserID, Keyword, TopNum);
 		}
 
 		#endregion
@@ -188,10 +188,10 @@ using Welravia.Web.Utils;
 
 			try {
 			
-				var test = new CDALanguage1024();
+				var daLanguage1024 = new CDALanguage1024();
 				// The archive decision and content below use the entity returned by the data
 				// layer.
-				CELanguage1024 retVal = test.Save(AuthUserID, Language1024, cnnTx);
+				CELanguage1024 retVal = daLanguage1024.Save(AuthUserID, Language1024, cnnTx);
 
 				if(retVal.ShouldArchive())
 				{
@@ -262,9 +262,9 @@ using Welravia.Web.Utils;
 				CLibraryUtils.LogEntity(appSettings, Language1024, "Deleted\\");
 				new CSArchive().LogArchives(AuthUserID, appSettings, Language1024, "Deleted\\", true, cnnTx);
 
-				var test = new CDALanguage1024();
+				var daLanguage1024 = new CDALanguage1024();
 				// The delete runs only if archiving and logging finished without an exception.
-				test.Delete(AuthUserID, Language1024, cnnTx);
+				daLanguage1024.Delete(AuthUserID, Language1024, cnnTx);
 
 				cnnTx.Commit();
 			}
@@ -319,10 +319,10 @@ using Welravia.Web.Utils;
 					new CSArchive().LogArchives(AuthUserID, appSettings, Language1024, "Deleted\\", true, cnnTx);
 				}
 
-				var test = new CDALanguage1024();
+				var daLanguage1024 = new CDALanguage1024();
 				// For an empty collection the loop is skipped, but this delete and the commit are
 				// still called.
-				test.Delete(AuthUserID, Language1024s, cnnTx);
+				daLanguage1024.Delete(AuthUserID, Language1024s, cnnTx);
 
 				cnnTx.Commit();
 			}
@@ -364,8 +364,8 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
         public virtual CELanguage1024 PerformActionSingle(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDALanguage1024();
-			return test.PerformActionSingle(AuthUserID, action);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.PerformActionSingle(AuthUserID, action);
 		}
 
         /// <summary>
@@ -376,8 +376,8 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
         public virtual CELanguage1024s PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDALanguage1024();
-			return test.PerformActionMultiple(AuthUserID, action);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.PerformActionMultiple(AuthUserID, action);
 		}
 
 		#endregion
@@ -392,9 +392,9 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
         public virtual CEntityBase PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDALanguage1024();
+			var daLanguage1024 = new CDALanguage1024();
 			// A null cnnTx leaves the connection to the data layer.
-			return test.PerformActionSingleCustom(AuthUserID, action, null);
+			return daLanguage1024.PerformActionSingleCustom(AuthUserID, action, null);
 		}
 
         /// <summary>
@@ -405,8 +405,8 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
 		public virtual CEntityArrayReturn PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDALanguage1024();
-			return test.PerformActionMultipleCustom(AuthUserID, action, null);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.PerformActionMultipleCustom(AuthUserID, action, null);
 		}
 
         /// <summary>
@@ -418,8 +418,8 @@ using Welravia.Web.Utils;
         /// <param name="cnnTx">Connection Transaction.</param>
         public virtual CEntityBase PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action, CConnectionTx cnnTx)
 		{
-			var test = new CDALanguage1024();
-			return test.PerformActionSingleCustom(AuthUserID, action, cnnTx);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.PerformActionSingleCustom(AuthUserID, action, cnnTx);
 		}
 
         /// <summary>
@@ -431,8 +431,8 @@ using Welravia.Web.Utils;
         /// <param name="cnnTx">Connection Transaction.</param>
 		public virtual CEntityArrayReturn PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action, CConnectionTx cnnTx)
 		{
-			var test = new CDALanguage1024();
-			return test.PerformActionMultipleCustom(AuthUserID, action, cnnTx);
+			var daLanguage1024 = new CDALanguage1024();
+			return daLanguage1024.PerformActionMultipleCustom(AuthUserID, action, cnnTx);
 		}
 
 		#endregion

@@ -24,8 +24,8 @@ using Welravia.Web.Utils;
         /// <param name="Scenario_ID">Scenario_ID.</param>
         public virtual CEModelScenarioDetail1024 GetByPrimaryKey(int AuthUserID, int Scenario_ID)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.GetByPrimaryKey(AuthUserID, Scenario_ID);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.GetByPrimaryKey(AuthUserID, Scenario_ID);
 		}
 
         /// <summary>
@@ -36,8 +36,8 @@ using Welravia.Web.Utils;
         /// <param name="Deep_Load">Deep Load.</param>
         public virtual CEModelScenarioDetail1024 GetByPrimaryKey(int AuthUserID, int Scenario_ID, bool Deep_Load)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.GetByPrimaryKey(AuthUserID, Scenario_ID);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.GetByPrimaryKey(AuthUserID, Scenario_ID);
 		}
 
 		#endregion
@@ -53,10 +53,10 @@ using Welravia.Web.Utils;
         /// <param name="IsDefault">IsDefault.</param>
         public virtual CEModelScenarioDetail1024s GetByForeignKey(int AuthUserID, int Scenario_ID, int Country_ID, int IsDefault)
 		{
-			var test = new CDAModelScenarioDetail1024();
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
 			// Sort column Nothing, ascending order, and page size and page number 0 are passed to the
 			// data layer.
-			return test.GetByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, enColModelScenarioDetail1024.Nothing, true, 0, 0);
+			return daModelScenarioDetail1024.GetByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, enColModelScenarioDetail1024.Nothing, true, 0, 0);
 		}
 
 
@@ -73,8 +73,8 @@ using Welravia.Web.Utils;
         /// <param name="PageNum">PageNum.</param>
         public virtual CEModelScenarioDetail1024s GetByForeignKey(int AuthUserID, int Scenario_ID, int Country_ID, int IsDefault, enColModelScenarioDetail1024 SortColumn, bool SortAscending, int PageSize, int PageNum)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.GetByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, SortColumn, SortAscending, PageSize, PageNum);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.GetByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, SortColumn, SortAscending, PageSize, PageNum);
 		}
 
         /// <summary>
@@ -91,10 +91,10 @@ using Welravia.Web.Utils;
         /// <param name="SortAscending">SortAscending.</param>
         public virtual CEModelScenarioDetail1024s GetSearchByForeignKey(int AuthUserID, int Scenario_ID, int Country_ID, int IsDefault, string Keyword, int PageSize, int PageNum, enColModelScenarioDetail1024 SortColumn, bool SortAscending)
 		{
-			var test = new CDAModelScenarioDetail1024();
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
 			// The argument order here differs from GetByForeignKey: PageSize and PageNum come
 			// before SortColumn and SortAscending.
-			return test.GetSearchByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, Keyword, PageSize, PageNum, SortColumn,SortAscending);
+			return daModelScenarioDetail1024.GetSearchByForeignKey(AuthUserID, Scenario_ID, Country_ID, IsDefault, Keyword, PageSize, PageNum, SortColumn,SortAscending);
 		}
 
 		#endregion
@@ -107,8 +107,8 @@ using Welravia.Web.Utils;
         /// <param name="AuthUserID">AuthUserID.</param>
         public virtual CEModelScenarioDetail1024s GetAll(int AuthUserID)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.GetAll(AuthUserID);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.GetAll(AuthUserID);
 		}
 
         /// <summary>
@@ -120,8 +120,8 @@ using Welravia.Web.Utils;
         /// <param name="PageNum">PageNum.</param>
         public virtual CEModelScenarioDetail1024s GetSearch(int AuthUserID, string Keyword, int PageSize, int PageNum)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.GetSearch(AuthUserID, Keyword, PageSize, PageNum);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.GetSearch(AuthUserID, Keyword, PageSize, PageNum);
 		}
 
         /// <summary>
@@ -132,8 +132,8 @@ using Welravia.Web.Utils;
         /// <param name="TopNum">TopNum.</param>
         public virtual CEModelScenarioDetail1024s GetSearchTop(int AuthUserID, string Keyword, int TopNum)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.GetSearchTop(AuthUserID, Keyword, TopNum);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.GetSearchTop(AuthUserID, Keyword, TopNum);
 		}
 
 		#endregion
@@ -198,10 +198,10 @@ using Welravia.Web.Utils;
 
 			try {
 			
-				var test = new CDAModelScenarioDetail1024();
+				var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
 				// The archive is built from retVal, the entity the data layer returns, not from
 				// the argument passed in, so it reflects what Save produced.
-				CEModelScenarioDetail1024 retVal = test.Save(AuthUserID, ModelScenarioDetail1024, cnnTx);
+				CEModelScenarioDetail1024 retVal = daModelScenarioDetail1024.Save(AuthUserID, ModelScenarioDetail1024, cnnTx);
 
 				// ShouldArchive is checked on the saved entity, so whether an archive row is
 				// written depends on the entity's state after saving.
@@ -282,10 +282,10 @@ using Welravia.Web.Utils;
 				// delete.
 				new CSArchive().LogArchives(AuthUserID, appSettings, ModelScenarioDetail1024, "Deleted\\", true, cnnTx);
 
-				var test = new CDAModelScenarioDetail1024();
+				var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
 				// The row is removed only after the archive and log steps have succeeded; a
 				// failure in any of them means the delete is never attempted.
-				test.Delete(AuthUserID, ModelScenarioDetail1024, cnnTx);
+				daModelScenarioDetail1024.Delete(AuthUserID, ModelScenarioDetail1024, cnnTx);
 
 				cnnTx.Commit();
 			}
@@ -345,10 +345,10 @@ using Welravia.Web.Utils;
 					new CSArchive().LogArchives(AuthUserID, appSettings, ModelScenarioDetail1024, "Deleted\\", true, cnnTx);
 				}
 
-				var test = new CDAModelScenarioDetail1024();
+				var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
 				// With an empty collection the loop does nothing and this delete and the commit
 				// still run.
-				test.Delete(AuthUserID, ModelScenarioDetail1024s, cnnTx);
+				daModelScenarioDetail1024.Delete(AuthUserID, ModelScenarioDetail1024s, cnnTx);
 
 				cnnTx.Commit();
 			}
@@ -390,8 +390,8 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
         public virtual CEModelScenarioDetail1024 PerformActionSingle(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.PerformActionSingle(AuthUserID, action);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.PerformActionSingle(AuthUserID, action);
 		}
 
         /// <summary>
@@ -402,8 +402,8 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
         public virtual CEModelScenarioDetail1024s PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.PerformActionMultiple(AuthUserID, action);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.PerformActionMultiple(AuthUserID, action);
 		}
 
 		#endregion
@@ -418,9 +418,9 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
         public virtual CEntityBase PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDAModelScenarioDetail1024();
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
 			// A null cnnTx is passed, leaving the data layer to handle the connection itself.
-			return test.PerformActionSingleCustom(AuthUserID, action, null);
+			return daModelScenarioDetail1024.PerformActionSingleCustom(AuthUserID, action, null);
 		}
 
         /// <summary>
@@ -431,8 +431,8 @@ using Welravia.Web.Utils;
         /// <param name="action">action.</param>
 		public virtual CEntityArrayReturn PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.PerformActionMultipleCustom(AuthUserID, action, null);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.PerformActionMultipleCustom(AuthUserID, action, null);
 		}
 
         /// <summary>
@@ -444,8 +444,8 @@ using Welravia.Web.Utils;
         /// <param name="cnnTx">Connection Transaction.</param>
         public virtual CEntityBase PerformActionSingleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action, CConnectionTx cnnTx)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.PerformActionSingleCustom(AuthUserID, action, cnnTx);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.PerformActionSingleCustom(AuthUserID, action, cnnTx);
 		}
 
         /// <summary>
@@ -457,8 +457,8 @@ using Welravia.Web.Utils;
         /// <param name="cnnTx">Connection Transaction.</param>
 		public virtual CEntityArrayReturn PerformActionMultipleCustom(int AuthUserID, CEAppSettings appSettings, IServiceAction action, CConnectionTx cnnTx)
 		{
-			var test = new CDAModelScenarioDetail1024();
-			return test.PerformActionMultipleCustom(AuthUserID, action, cnnTx);
+			var daModelScenarioDetail1024 = new CDAModelScenarioDetail1024();
+			return daModelScenarioDetail1024.PerformActionMultipleCustom(AuthUserID, action, cnnTx);
 		}
 
 		#endregion
