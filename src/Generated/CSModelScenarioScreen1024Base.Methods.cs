@@ -182,9 +182,9 @@ namespace Project1024.Business.Service.Generated {
 		
 		public virtual Be.CEModelScenarioScreen1024s		GetByForeignKey(int AuthUserID, int Scenario_ID, int Screen_ID)
 		{
-		  	// Default ordering and paging: sort column 0, ascending, and a page size and page
+		  	// Default ordering and paging: sort column Nothing, ascending, and a page size and page
 		  	// number of 0.
-		  	return new Db.CDAModelScenarioScreen1024().GetByForeignKey(AuthUserID, Scenario_ID, Screen_ID, 0, true, 0, 0);
+		  	return new Db.CDAModelScenarioScreen1024().GetByForeignKey(AuthUserID, Scenario_ID, Screen_ID, Be.enColModelScenarioScreen1024.Nothing, true, 0, 0);
 		}
 		
 		public virtual Be.CEModelScenarioScreen1024s		GetByForeignKey(int AuthUserID, int Scenario_ID, int Screen_ID, Be.enColModelScenarioScreen1024 SortColumn, bool SortAscending, int PageSize, int PageNum)

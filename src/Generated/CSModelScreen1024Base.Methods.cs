@@ -187,9 +187,9 @@ namespace Project1024.Business.Service.Generated {
 		
 		public virtual Be.CEModelScreen1024s		GetByForeignKey(int AuthUserID, int? Parent_Screen_ID)
 		{
-		  	// A zero sort column with ascending order and page size and page number both zero are
+		  	// Sort column Nothing with ascending order and page size and page number both zero are
 		  	// the defaults passed for an unsorted, unpaged call.
-		  	return new Db.CDAModelScreen1024().GetByForeignKey(AuthUserID, Parent_Screen_ID, 0, true, 0, 0);
+		  	return new Db.CDAModelScreen1024().GetByForeignKey(AuthUserID, Parent_Screen_ID, Be.enColModelScreen1024.Nothing, true, 0, 0);
 		}
 		
 		public virtual Be.CEModelScreen1024s		GetByForeignKey(int AuthUserID, int? Parent_Screen_ID, Be.enColModelScreen1024 SortColumn, bool SortAscending, int PageSize, int PageNum)
