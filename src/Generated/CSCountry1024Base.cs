@@ -59,7 +59,7 @@ namespace Project1024.Business.Service.Generated
                 if (savedEntity.ShouldArchive())
                 {
                     CEArchive archive = 
-                        new CEArchive((IArchiveable)savedEntity, 
+                        new CEArchive(savedEntity, 
                         CLibraryUtils.ForceInt(savedEntity.TransactionID, 0), saveComment);
                     // The archive row is written in the same transaction, so a failed archive also
                     // rolls back the country save.
@@ -100,15 +100,15 @@ namespace Project1024.Business.Service.Generated
                 if (Country1024.ShouldArchive())
                 {
                     CEArchive archive =
-                        new CEArchive((IArchiveable)Country1024,
+                        new CEArchive(Country1024,
                         CLibraryUtils.ForceInt(Country1024.TransactionID, 0), "Deleted");
                     archive = new CSArchive().Save(AuthUserID, archive, "", cnnTx);
                 }
 
                 // LogEntity runs outside the transaction, so its entry is not rolled back if a
                 // later step fails.
-                CLibraryUtils.LogEntity((CAppSettings)appSettings, (IArchiveable)Country1024, "Deleted\\");
-                new CSArchive().LogArchives(AuthUserID, appSettings, (IArchiveable)Country1024, "Deleted\\", true, cnnTx);
+                CLibraryUtils.LogEntity(appSettings, Country1024, "Deleted\\");
+                new CSArchive().LogArchives(AuthUserID, appSettings, Country1024, "Deleted\\", true, cnnTx);
 
                 new CDACountry1024().Delete(AuthUserID, Country1024, cnnTx);
                 
@@ -144,12 +144,12 @@ namespace Project1024.Business.Service.Generated
                     if (item.ShouldArchive())
                     {
                         CEArchive archive =
-                            new CEArchive((IArchiveable)item,
+                            new CEArchive(item,
                             CLibraryUtils.ForceInt(item.TransactionID, 0), "Deleted");
                         archive = new CSArchive().Save(AuthUserID, archive, "", cnnTx);
                     }
-                    CLibraryUtils.LogEntity((CAppSettings)appSettings, (IArchiveable)item, "Deleted\\");
-                    new CSArchive().LogArchives(AuthUserID, appSettings, (IArchiveable)item, "Deleted\\", true, cnnTx);
+                    CLibraryUtils.LogEntity(appSettings, item, "Deleted\\");
+                    new CSArchive().LogArchives(AuthUserID, appSettings, item, "Deleted\\", true, cnnTx);
                 }
 
                 new CDACountry1024().Delete(AuthUserID, Country1024s, cnnTx);
