@@ -312,12 +312,10 @@ namespace Project1024.Business.Service
             cnnTx = CConnectionTx.GetConnectionTx(cnnTx);
             try
             {
-                CModelScenario1024 newScenario = null;
-
                 CSModelScenario _scenarioService = new CSModelScenario();
                 CSModelScenarioContent _contentService = new CSModelScenarioContent();
 
-                newScenario = (CModelScenario1024)_scenarioService.Save(AuthUserID, appSettings, scenario, saveComment, cnnTx, deepSave);
+                CModelScenario1024 newScenario = (CModelScenario1024)_scenarioService.Save(AuthUserID, appSettings, scenario, saveComment, cnnTx, deepSave);
 
                 if (deepSave)
                 {

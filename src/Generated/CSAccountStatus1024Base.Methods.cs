@@ -377,8 +377,7 @@ namespace Project1024.Business.Service.Generated
         {
             // An empty result is returned, so validation never reports a problem unless a derived
             // class overrides this method.
-            CValidationResult result = new CValidationResult();
-            return result;
+            return new CValidationResult();
         }
         
         /// <summary>
@@ -393,8 +392,7 @@ namespace Project1024.Business.Service.Generated
             Project1024.Data.DataAccess.CDAAccountStatus1024 daAccountStatus1024 = new Project1024.Data.DataAccess.CDAAccountStatus1024();
             // Unlike the save and delete paths, no transaction is opened here; the data access
             // layer runs the action on its own connection.
-            Project1024.Business.Entities.CEAccountStatus1024 result = daAccountStatus1024.PerformActionSingle(AuthUserID, action);
-            return result;
+            return daAccountStatus1024.PerformActionSingle(AuthUserID, action);
         }
         
         /// <summary>
@@ -407,8 +405,7 @@ namespace Project1024.Business.Service.Generated
         public virtual Project1024.Business.Entities.CEAccountStatus1024s PerformActionMultiple(int AuthUserID, CEAppSettings appSettings, Welravia.Library.Entities.IServiceAction action)
         {
             Project1024.Data.DataAccess.CDAAccountStatus1024 daAccountStatus1024 = new Project1024.Data.DataAccess.CDAAccountStatus1024();
-            Project1024.Business.Entities.CEAccountStatus1024s result = daAccountStatus1024.PerformActionMultiple(AuthUserID, action);
-            return result;
+            return daAccountStatus1024.PerformActionMultiple(AuthUserID, action);
         }
         /// <summary>
         /// This method performs a custom action that is determined within the Dal class.

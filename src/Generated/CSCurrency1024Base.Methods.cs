@@ -224,8 +224,7 @@ namespace Project1024.Business.Service.Generated
 			int AuthUserID,
 			CECurrency1024 Currency1024)
 		{
-			CValidationResult res = new CValidationResult();
-			return res;
+			return new CValidationResult();
 		}
 		
 		/// <summary>

@@ -348,8 +348,7 @@ using Welravia.Web.Utils;
         public virtual CValidationResult Validate(int AuthUserID, CELanguage1024 Language1024)
 		{
 			// The result is returned without looking at the language entity.
-			var result = new CValidationResult();
-			return result;
+			return new CValidationResult();
 		}
 
 		#endregion

@@ -374,8 +374,7 @@ using Welravia.Web.Utils;
         public virtual CValidationResult Validate(int AuthUserID, CEModelScenarioDetail1024 ModelScenarioDetail1024)
 		{
 			// A new CValidationResult is returned without inspecting the entity.
-			var result = new CValidationResult();
-			return result;
+			return new CValidationResult();
 		}
 
 		#endregion

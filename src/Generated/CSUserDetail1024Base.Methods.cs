@@ -226,8 +226,7 @@ namespace Project1024.Business.Service.Generated
 			int AuthUserID,
 			CEUserDetail1024 UserDetail1024)
 		{
-			CValidationResult res = new CValidationResult();
-			return res;
+			return new CValidationResult();
 		}
 		
 		/// <summary>
