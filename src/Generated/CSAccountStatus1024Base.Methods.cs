@@ -295,9 +295,9 @@ namespace Project1024.Business.Service.Generated
 		public virtual Project1024.Business.Entities.CEAccountStatus1024s GetByForeignKey(int AuthUserID)
 		{
             Project1024.Data.DataAccess.CDAAccountStatus1024 daAccountStatus1024 = new Project1024.Data.DataAccess.CDAAccountStatus1024();
-            // Sort column Nothing, ascending, with page size 0 and page number 0 are passed as the defaults
-            // for an unpaged, unsorted request; how the data layer reads a page size of 0 is
-            // decided there.
+            // Sort column Nothing, ascending, with page size 0 and page number 0 are passed as the
+            // defaults for an unpaged, unsorted request; how the data layer reads a page size of 0
+            // is decided there.
             return daAccountStatus1024.GetByForeignKey(AuthUserID, Project1024.Business.Entities.enColAccountStatus1024.Nothing, true, 0, 0);
 		}
 		
